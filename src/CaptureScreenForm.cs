@@ -116,12 +116,14 @@ namespace KLscreenshots
         {
             base.OnPaint(e);
             // The clear handlers only null image and invalidate, so this repaint is what empties
-            // picbox.
+            // picbox. picbox's transparent background repaints this form too, so picbox is only
+            // set when it changes, or each repaint would ask for another.
             if (image != null)
             {
-                picbox.Image = image;
+                if (picbox.Image != image)
+                    picbox.Image = image;
             }
-            else
+            else if (picbox.Image != null)
             {
                 picbox.Image = null;
                 picbox.Refresh();
@@ -400,6 +402,7 @@ namespace KLscreenshots
         private void CaptureScreenForm_Load_1(object sender, EventArgs e)
         {
             //读取热键设置
+            SnapLibrary.Set.XmlDeserialize();
             string fullscreenshots = SnapLibrary.Set.set.Full.ToString();
             string accuratescreenshots = SnapLibrary.Set.set.Accurate.ToString();
             string cleanscreenshots = SnapLibrary.Set.set.Clear.ToString();
@@ -409,7 +412,6 @@ namespace KLscreenshots
             string minscreenshots = SnapLibrary.Set.set.Minimize.ToString();
             string savescreenshots = SnapLibrary.Set.set.Save.ToString();
             string webscreenshots = SnapLibrary.Set.set.Webscreenshots.ToString();
-            SnapLibrary.Set.XmlDeserialize();
 
             // Enum.Parse throws ArgumentException if a stored value is not a Keys member name, so
             // the settings must hold names such as F1.
@@ -561,6 +563,10 @@ namespace KLscreenshots
 
         private void CaptureScreenForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises this again for the same form; the exit under way has
+            // done the rest already (Mono, unlike .NET, would recurse here).
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             UnregisterHotKey(this.Handle, 333);
             UnregisterHotKey(this.Handle, 222);
             UnregisterHotKey(this.Handle, 111);
