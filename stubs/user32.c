@@ -196,7 +196,6 @@ int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, long vk)
     static pthread_t thread;
     KeySym sym = keysym_of(vk);
     HotKey k;
-    int i;
     pthread_mutex_lock(&lock);
     if (sym == NoSymbol || count == MAX_HOTKEYS || !open_display()) {
         pthread_mutex_unlock(&lock);
@@ -211,10 +210,6 @@ int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, long vk)
     k.mods = ((modifiers & 1) ? Mod1Mask : 0) | ((modifiers & 2) ? ControlMask : 0)
            | ((modifiers & 4) ? ShiftMask : 0) | ((modifiers & 8) ? Mod4Mask : 0);
     remove_hotkey(k.hwnd, id);
-    /* The same key registered again, by a window since gone, goes to the newest window. */
-    for (i = 0; i < count; i++)
-        if (hotkeys[i].code == k.code && hotkeys[i].mods == k.mods)
-            hotkeys[i] = hotkeys[--count];
     hotkeys[count++] = k;
     grab(&k, 1);
     pthread_mutex_unlock(&lock);
