@@ -121,7 +121,9 @@ namespace KLscreenshots
             if (image != null)
             {
                 if (picbox.Image != image)
+                {
                     picbox.Image = image;
+                }
             }
             else if (picbox.Image != null)
             {
@@ -566,7 +568,9 @@ namespace KLscreenshots
             // Application.Exit below raises this again for the same form; the exit under way has
             // done the rest already (Mono, unlike .NET, would recurse here).
             if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
                 return;
+            }
             UnregisterHotKey(this.Handle, 333);
             UnregisterHotKey(this.Handle, 222);
             UnregisterHotKey(this.Handle, 111);
