@@ -20,7 +20,7 @@
 #define WM_HOTKEY 0x312
 #define MAX_HOTKEYS 64
 
-typedef struct { Window hwnd; int id; KeyCode code; unsigned int mods; long vk; } HotKey;
+typedef struct { Window hwnd; int id; KeyCode code; unsigned int mods; } HotKey;
 
 static HotKey hotkeys[MAX_HOTKEYS];
 static int count;
@@ -156,7 +156,6 @@ static void *listen_keys(void *unused)
                     m.xclient.data.l[0] = (long)hotkeys[i].hwnd;
                     m.xclient.data.l[1] = WM_HOTKEY;
                     m.xclient.data.l[2] = hotkeys[i].id;
-                    m.xclient.data.l[3] = (hotkeys[i].vk << 16) | 2;
                     XSendEvent(dpy, hotkeys[i].hwnd, False, NoEventMask, &m);
                     XFlush(dpy);
                     break;
@@ -169,7 +168,7 @@ static void *listen_keys(void *unused)
 }
 
 /* Windows virtual-key codes of the keys the settings offer: A to Z and F1 to F24. */
-static KeySym keysym_of(long vk)
+static KeySym keysym_of(int vk)
 {
     if (vk >= 'A' && vk <= 'Z')
         return XK_a + (vk - 'A');
@@ -191,7 +190,7 @@ static int remove_hotkey(Window hwnd, int id)
     return 0;
 }
 
-int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, long vk)
+int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, int vk)
 {
     static pthread_t thread;
     KeySym sym = keysym_of(vk);
@@ -205,7 +204,6 @@ int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, long vk)
         pthread_create(&thread, NULL, listen_keys, NULL);
     k.hwnd = (Window)hwnd;
     k.id = id;
-    k.vk = vk;
     k.code = XKeysymToKeycode(dpy, sym);
     k.mods = ((modifiers & 1) ? Mod1Mask : 0) | ((modifiers & 2) ? ControlMask : 0)
            | ((modifiers & 4) ? ShiftMask : 0) | ((modifiers & 8) ? Mod4Mask : 0);
