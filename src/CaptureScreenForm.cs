@@ -351,13 +351,13 @@ namespace KLscreenshots
                         try
                         {
                             // With image null this throws, and the catch reports it as nothing
-                            // captured or already cleared.
+                            // captured or already cleared; any other error is shown as it is.
                             image.Save(filepath, imgformat);
                             MessageBox.Show(this, "图片已经成功保存!~~");
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("保存失败,你还没有截取过图片或已经清空图片!");
+                            MessageBox.Show(image == null ? "保存失败,你还没有截取过图片或已经清空图片!" : "保存失败," + ex.Message);
                         }
                     }
                 }
@@ -527,10 +527,10 @@ namespace KLscreenshots
                             image.Save(filepath, imgformat);
                             MessageBox.Show(this, "图片已经成功保存!");
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             picbox.Visible = false;
-                            MessageBox.Show(this, "保存失败,你还没有截取过图片或已经清空图片!");
+                            MessageBox.Show(this, image == null ? "保存失败,你还没有截取过图片或已经清空图片!" : "保存失败," + ex.Message);
                             return;
                         }
                     }
@@ -687,9 +687,9 @@ namespace KLscreenshots
                                 image.Save(filepath, imgformat);
                                 MessageBox.Show(this, "图片已经成功保存!");
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                MessageBox.Show("保存失败,你还没有截取过图片或已经清空图片!");
+                                MessageBox.Show(image == null ? "保存失败,你还没有截取过图片或已经清空图片!" : "保存失败," + ex.Message);
                             }
                         }
                     }
@@ -802,7 +802,7 @@ namespace KLscreenshots
         private void timer1_Tick(object sender, EventArgs e)
         {
             string strText = null;
-            toolStripStatusLabel2.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss"); //控件赋值
+            toolStripStatusLabel2.Text = DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"); //控件赋值
             strText = toolStripStatusLabel3.Text;
             // Each tick rotates the label text left by eight characters so it scrolls; e.g.
             // "ABCDEFGHIJ" becomes "IJABCDEFGH". The text must be at least eight characters long,
