@@ -101,14 +101,13 @@ namespace KLscreenshots.Tests
         }
 
         // A borderless window of one colour on top of the screen, for captures to find.
-        protected static Form ShowColour(Color colour, Rectangle bounds)
+        protected static void ShowColour(Color colour, Rectangle bounds)
         {
             Form f = new Form { BackColor = colour, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Bounds = bounds, TopMost = true };
             f.Show();
             Until(() => f.Visible);
             Thread.Sleep(300);
             Application.DoEvents();
-            return f;
         }
 
         // The next message box is answered with result; its text is kept in messages.
