@@ -378,16 +378,15 @@ namespace KLscreenshots
             // other monitors are left out. The caller owns the returned bitmap.
             Bitmap screenImage = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, scrgh);
             Graphics imggh = Graphics.FromImage(screenImage);
-            IntPtr dsthdc = scrgh.GetHdc();
-            IntPtr srchdc = imggh.GetHdc();
+            IntPtr srchdc = scrgh.GetHdc();
+            IntPtr dsthdc = imggh.GetHdc();
             // The first handle receives the copy, so the bitmap's DC is the destination and the
-            // desktop DC is the source, whatever the local names say. 0xCC0020 is SRCCOPY, a
-            // straight pixel copy.
-            BitBlt(srchdc, 0, 0, screenImage.Width, screenImage.Height, dsthdc, 0, 0, 0xCC0020);
+            // desktop DC is the source. 0xCC0020 is SRCCOPY, a straight pixel copy.
+            BitBlt(dsthdc, 0, 0, screenImage.Width, screenImage.Height, srchdc, 0, 0, 0xCC0020);
             // Each HDC is released before its Graphics is disposed; disposing first would leave
             // the DC held.
-            imggh.ReleaseHdc(srchdc);
-            scrgh.ReleaseHdc(dsthdc);
+            imggh.ReleaseHdc(dsthdc);
+            scrgh.ReleaseHdc(srchdc);
             imggh.Dispose();
             scrgh.Dispose();
             return screenImage;
