@@ -400,7 +400,7 @@ namespace KLscreenshots
         }
 
         //加载函数
-        private void CaptureScreenForm_Load_1(object sender, EventArgs e)
+        private void CaptureScreenForm_Load(object sender, EventArgs e)
         {
             //读取热键设置
             SnapLibrary.Set.XmlDeserialize();
@@ -408,7 +408,7 @@ namespace KLscreenshots
             string accuratescreenshots = SnapLibrary.Set.set.Accurate.ToString();
             string cleanscreenshots = SnapLibrary.Set.set.Clear.ToString();
             string quitscreenshots = SnapLibrary.Set.set.Quit.ToString();
-            string bagroundscreenshots = SnapLibrary.Set.set.Desktop.ToString();
+            string desktopscreenshots = SnapLibrary.Set.set.Desktop.ToString();
             string maxscreenshots = SnapLibrary.Set.set.Maximization.ToString();
             string minscreenshots = SnapLibrary.Set.set.Minimize.ToString();
             string savescreenshots = SnapLibrary.Set.set.Save.ToString();
@@ -418,10 +418,10 @@ namespace KLscreenshots
             // the settings must hold names such as F1.
             Keys screenshotskeys = (Keys)Enum.Parse(typeof(Keys), fullscreenshots);
             
-            Keys probeskeys = (Keys)Enum.Parse(typeof(Keys), accuratescreenshots);
+            Keys accuratekeys = (Keys)Enum.Parse(typeof(Keys), accuratescreenshots);
             Keys cleanscreenshotskeys = (Keys)Enum.Parse(typeof(Keys), cleanscreenshots);
             Keys quitscreenshotskeys = (Keys)Enum.Parse(typeof(Keys), quitscreenshots);
-            Keys reatebackgroundkeys = (Keys)Enum.Parse(typeof(Keys), bagroundscreenshots);
+            Keys desktopkeys = (Keys)Enum.Parse(typeof(Keys), desktopscreenshots);
             Keys maxkeys = (Keys)Enum.Parse(typeof(Keys), maxscreenshots);
             Keys minkeys = (Keys)Enum.Parse(typeof(Keys), minscreenshots);
             Keys savekeys = (Keys)Enum.Parse(typeof(Keys), savescreenshots);
@@ -432,11 +432,11 @@ namespace KLscreenshots
             timer1.Start();
             //热键
             RegisterHotKey(this.Handle, 888, 0x0002, screenshotskeys);
-            RegisterHotKey(this.Handle, 999, 0x0002, probeskeys);
+            RegisterHotKey(this.Handle, 999, 0x0002, accuratekeys);
             RegisterHotKey(this.Handle, 111, 0x0002, cleanscreenshotskeys);
             RegisterHotKey(this.Handle, 222, 0x0002, quitscreenshotskeys);
             RegisterHotKey(this.Handle, 333, 0x0002, maxkeys);
-            RegisterHotKey(this.Handle, 555, 0x0002, reatebackgroundkeys);
+            RegisterHotKey(this.Handle, 555, 0x0002, desktopkeys);
             RegisterHotKey(this.Handle, 666, 0x0002, minkeys);
             RegisterHotKey(this.Handle, 444, 0x0002, webkeys);
             RegisterHotKey(this.Handle, 777, 0x0002, savekeys);
@@ -1225,7 +1225,7 @@ namespace KLscreenshots
             this.Font = null;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "CaptureScreenForm";
-            this.Load += new EventHandler(this.CaptureScreenForm_Load_1);
+            this.Load += new EventHandler(this.CaptureScreenForm_Load);
             this.FormClosing += new FormClosingEventHandler(this.CaptureScreenForm_FormClosing);
             this.Resize += new EventHandler(this.CaptureScreenForm_Resize);
             this.contextMenuStrip1.ResumeLayout(false);
