@@ -310,11 +310,11 @@ namespace KLscreenshots
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 //获取保存对话框中保存的路径名称
-                string filepath = saveFileDialog.FileName.ToString();
+                string filepath = saveFileDialog.FileName;
                 if (filepath != "" && filepath != null)
                 {
                     //从路径中获取保存的图片存储格式（后缀名）。
-                    string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1).ToString();
+                    string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1);
                     ImageFormat imgformat = null;
                     if (fileExtName != "")
                     {
@@ -404,15 +404,15 @@ namespace KLscreenshots
         {
             //读取热键设置
             SnapLibrary.Set.XmlDeserialize();
-            string fullscreenshots = SnapLibrary.Set.set.Full.ToString();
-            string accuratescreenshots = SnapLibrary.Set.set.Accurate.ToString();
-            string cleanscreenshots = SnapLibrary.Set.set.Clear.ToString();
-            string quitscreenshots = SnapLibrary.Set.set.Quit.ToString();
-            string desktopscreenshots = SnapLibrary.Set.set.Desktop.ToString();
-            string maxscreenshots = SnapLibrary.Set.set.Maximization.ToString();
-            string minscreenshots = SnapLibrary.Set.set.Minimize.ToString();
-            string savescreenshots = SnapLibrary.Set.set.Save.ToString();
-            string webscreenshots = SnapLibrary.Set.set.Webscreenshots.ToString();
+            string fullscreenshots = SnapLibrary.Set.set.Full;
+            string accuratescreenshots = SnapLibrary.Set.set.Accurate;
+            string cleanscreenshots = SnapLibrary.Set.set.Clear;
+            string quitscreenshots = SnapLibrary.Set.set.Quit;
+            string desktopscreenshots = SnapLibrary.Set.set.Desktop;
+            string maxscreenshots = SnapLibrary.Set.set.Maximization;
+            string minscreenshots = SnapLibrary.Set.set.Minimize;
+            string savescreenshots = SnapLibrary.Set.set.Save;
+            string webscreenshots = SnapLibrary.Set.set.Webscreenshots;
 
             // Enum.Parse throws ArgumentException if a stored value is not a Keys member name, so
             // the settings must hold names such as F1.
@@ -486,11 +486,11 @@ namespace KLscreenshots
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 //获取保存对话框中保存的路径名称
-                string filepath = saveFileDialog.FileName.ToString();
+                string filepath = saveFileDialog.FileName;
                 if (filepath != "" && filepath != null)
                 {
                     //从路径中获取保存的图片存储格式（后缀名）。
-                    string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1).ToString();
+                    string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1);
                     ImageFormat imgformat = null;
                     if (fileExtName != "")
                     {
@@ -646,11 +646,11 @@ namespace KLscreenshots
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     //获取保存对话框中保存的路径名称
-                    string filepath = saveFileDialog.FileName.ToString();
+                    string filepath = saveFileDialog.FileName;
                     if (filepath != "" && filepath != null)
                     {
                         //从路径中获取保存的图片存储格式（后缀名）。
-                        string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1).ToString();
+                        string fileExtName = filepath.Substring(filepath.LastIndexOf(".") + 1);
                         ImageFormat imgformat = null;
                         if (fileExtName != "")
                         {
@@ -806,7 +806,7 @@ namespace KLscreenshots
             // Each tick rotates the label text left by eight characters so it scrolls; e.g.
             // "ABCDEFGHIJ" becomes "IJABCDEFGH". The text must be at least eight characters long,
             // or Substring throws.
-            toolStripStatusLabel3.Text = strText.Substring(8) + (strText.Substring(0, 8));
+            toolStripStatusLabel3.Text = strText.Substring(8) + strText.Substring(0, 8);
             
         }
 
